@@ -14,7 +14,7 @@ public struct Vector2
 public struct Vector3
 {
     public float x, y, z;
-    public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+    public Vector3(float x, float y, float z) => (this.x, this.y, this.z) = (x, y, z);
     public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 }
 
@@ -46,7 +46,9 @@ public static class Mathf
 
 public class RangeAttribute : Attribute
 {
-    public RangeAttribute(float min, float max) { }
+    public RangeAttribute(float min, float max)
+    {
+    }
 }
 
 public class Object
