@@ -42,7 +42,7 @@ public class CameraController: RubiksController
 
     public Text ОкноЛога;
     public bool КрутимКамеру;
-    public bool НачалиНеВКубике;
+    public bool НачалиНеВКубике = true;
     // Использование инициализации для первого кадра
     void Start ()
     {
@@ -68,7 +68,7 @@ public class CameraController: RubiksController
                 Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
                 // A touch that misses every collider turns the camera; one that starts on the cube
                 // does not.
-                if(!Physics.Raycast(ray, 1000))
+                if(!Physics.Raycast(ray, 1000) && НачалиНеВКубике)
                 {
                     КрутимКамеру = true;
                     velocityX += Input.GetTouch(0).deltaPosition.x * xSpeed * 0.02f;
@@ -80,6 +80,7 @@ public class CameraController: RubiksController
                     velocityY -= Input.GetTouch(0).deltaPosition.y * ySpeed * 0.02f;
 
                 }
+                НачалиНеВКубике = КрутимКамеру;
             }
 
             // Tilt is limited to the range yMinLimit..yMaxLimit, at most -90..90, so the camera
@@ -93,9 +94,10 @@ public class CameraController: RubiksController
             transform.rotation = rotation;
             transform.position = position;
             // The drag state resets only after every finger is lifted.
-            if (Input.touchCount == 0 && КрутимКамеру)
+            if (Input.touchCount == 0)
             {
                 КрутимКамеру = false;
+                НачалиНеВКубике = true;
             }
             
         }
